@@ -78,6 +78,7 @@ namespace EssentialPDFSamples
             // as long as no page is added in between.
             oPublisResult = CellSpanTable(oDoc);
             oDoc.Save("Sample.pdf");
+            fnt.Dispose();
 
 			// Either answer closes the form. Process.Start opens the same relative path that Save
 			// wrote, resolved against the current working directory.
