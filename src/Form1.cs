@@ -97,7 +97,6 @@ namespace EssentialPDFSamples
         /// </summary>
         public Syncfusion.Pdf.Preview.PublishResult CellSpanTable(Syncfusion.Pdf.PDFDocument doc)
         {
-            Syncfusion.Pdf.Preview.PublishResult oResult;
             // create a new table
             Syncfusion.Pdf.Preview.Table oTable = new Syncfusion.Pdf.Preview.Table();
 
@@ -181,8 +180,7 @@ namespace EssentialPDFSamples
             }
 
             // note that even draw returns page and position info
-            oResult = oTable.Publish(doc.LastPage, new System.Drawing.PointF(00, 30));
-            return oResult;
+            return oTable.Publish(doc.LastPage, new System.Drawing.PointF(0, 30));
         }
 	}
 }
