@@ -59,7 +59,7 @@ namespace EssentialPDFSamples
             // create a new table
             Syncfusion.Pdf.Preview.Table oTable = new Syncfusion.Pdf.Preview.Table();
 
-            Syncfusion.Pdf.Preview.PublishResult oPublisResult;
+            Syncfusion.Pdf.Preview.PublishResult oPublishResult;
 
             // text font
             System.Drawing.Font fnt = new System.Drawing.Font("Arial", 16);
@@ -76,7 +76,7 @@ namespace EssentialPDFSamples
             oPage.Graphics.DrawText(new System.Drawing.PointF(90, 0), "Table to demonstrate Fit to page and cell span", oFont);
             // The table is published on doc.LastPage, which is the page the heading was drawn on,
             // as long as no page is added in between.
-            oPublisResult = CellSpanTable(oDoc);
+            oPublishResult = CellSpanTable(oDoc);
             oDoc.Save("Sample.pdf");
             fnt.Dispose();
 
